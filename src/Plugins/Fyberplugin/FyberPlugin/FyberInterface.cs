@@ -1,0 +1,54 @@
+using UnityEngine;
+
+namespace FyberPlugin
+{
+  public enum UserEthnicity {
+    asian,
+    black,
+    hispanic,
+    indian,
+    middle_eastern,
+    native_american,
+    pacific_islander,
+    white,
+    other
+  }
+
+  public enum UserGender {
+    male,
+    female,
+    other
+  }
+
+  public enum UserSexualOrientation {
+    straight,
+    bisexual,
+    gay,
+    unknown
+  }
+
+  public enum UserEducation {
+    other,
+    none,
+    high_school,
+    in_college,
+    some_college,
+    associates,
+    bachelors,
+    masters,
+    doctorate
+  }
+
+  public enum UserMaritalStatus {
+    single,
+    relationship,
+    married,
+    divorced,
+    engaged
+  }
+
+  public enum UserConnection {
+    wifi,
+    three_g
+  }
+}

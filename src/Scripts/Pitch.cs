@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Pitch : MonoBehaviour {
+
+    public static bool pitchHit = false;
+
+	// Use this for initialization
+	void Start () 
+	{
+        pitchHit = false;
+    }
+	void OnCollisionEnter2D(Collision2D other)
+	{
+        if (BatPoint.BatHitFlag)
+        {
+            pitchHit = true; 
+        }
+    }
+}
