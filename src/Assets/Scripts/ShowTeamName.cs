@@ -22,13 +22,13 @@ public class ShowTeamName : MonoBehaviour {
 			}
 		}
 				
-		SelectTeamFlag.Index_Opp = Random.Range(0, 7);
+		SelectTeamFlag.Index_Opp = OppTeamArray[Random.Range(0, 7)];
 		
 		PlayerFlag.GetComponent<SpriteRenderer>().sprite =  
 			TeamDataBase.GetComponent<SelectTeamFlag>().Teamflag[SelectTeamFlag.Index_Player];
 		
 		OpponentFlag.GetComponent<SpriteRenderer>().sprite =  
-			TeamDataBase.GetComponent<SelectTeamFlag>().Teamflag[OppTeamArray[SelectTeamFlag.Index_Opp]];
+			TeamDataBase.GetComponent<SelectTeamFlag>().Teamflag[SelectTeamFlag.Index_Opp];
 		
 		
 		
