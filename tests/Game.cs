@@ -38,7 +38,7 @@ static class Game
     public static void Click(string name)
     {
         Engine.Press(Engine.Find(name));
-        Engine.Frame();
+        Engine.Wait(2 * Engine.FrameLength);
     }
 
     // One ball: wait for it to be bowled, then the taps and contacts given, then the ball reaches the edge.

@@ -36,6 +36,7 @@ public class PauseEvents : MonoBehaviour {
         {
             gameObject.GetComponent<SpriteRenderer>().sprite = Button_Img[0];
             Time.timeScale = 1;
+            PauseMenu.pause = false;
             print("HomeButton");
             Application.LoadLevel("MainMenu");
         }
