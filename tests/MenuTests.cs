@@ -3,24 +3,16 @@ using Xunit;
 
 public class MenuTests
 {
-    [Fact]
-    public void LogoOpensSplashScreenAfterTwoSeconds()
+    [Theory]
+    [InlineData("Alveren", 2, "SplashScreen")]
+    [InlineData("SplashScreen", 3, "MainMenu")]
+    public void LogoThenSplashScreenOpenTheNextScreenOnTime(string scene, float seconds, string next)
     {
-        Game.Load("Alveren");
-        Engine.Wait(1.9f);
-        Assert.DoesNotContain("level SplashScreen", Game.Log);
+        Game.Load(scene);
+        Engine.Wait(seconds - 0.1f);
+        Assert.DoesNotContain("level " + next, Game.Log);
         Engine.Wait(0.2f);
-        Assert.Contains("level SplashScreen", Game.Log);
-    }
-
-    [Fact]
-    public void SplashScreenOpensMainMenuAfterThreeSeconds()
-    {
-        Game.Load("SplashScreen");
-        Engine.Wait(2.9f);
-        Assert.DoesNotContain("level MainMenu", Game.Log);
-        Engine.Wait(0.2f);
-        Assert.Contains("level MainMenu", Game.Log);
+        Assert.Contains("level " + next, Game.Log);
     }
 
     [Theory]
