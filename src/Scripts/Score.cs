@@ -28,10 +28,7 @@ public class Score : MonoBehaviour {
 		print (Run);
         if (Target > 300)
         {
-            int TEMP = Target % 100;
-            int T1 = Target - TEMP;
-            int T2 = T1 - 250;
-            Target = Target - T2;
+            Target = Target % 100 + 250;
             Run = Target - (int)Random.Range(XPButton.currentLevel * 2.5f * SelectOvers.OverSelected, XPButton.currentLevel * 3.5f * SelectOvers.OverSelected);
         }
        

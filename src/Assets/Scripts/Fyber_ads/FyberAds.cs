@@ -13,7 +13,7 @@ public class FyberAds : MonoBehaviour
 	void Awake(){
 		appId = "YOUR_APP_ID";
 		securityToken = "YOUR_SECURITY_TOKEN";
-		Settings settings = Fyber
+		Fyber
 			.With(appId)
 			.WithSecurityToken(securityToken)
 			.WithManualPrecaching()
